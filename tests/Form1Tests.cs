@@ -26,10 +26,15 @@ namespace CAN_2055C_demo.Tests
             Application.DoEvents();
         }
 
+        // Leaves node 1 as the next test expects it: reports stopped and, as the window closes,
+        // outputs off.
         public void Dispose()
         {
-            if (!form.IsDisposed)
-                Answer(form.Close);
+            if (form.IsDisposed)
+                return;
+            Get<ComboBox>("comboBox1").SelectedIndex = 0;
+            Click("Btn_SendStopMsg");
+            Answer(form.Close);
         }
 
         T Get<T>(string name) where T : Control
@@ -238,6 +243,7 @@ namespace CAN_2055C_demo.Tests
         {
             OpenPort();
             Get<ComboBox>("comboBox1").SelectedIndex = 0;
+            Click("btn_DO3");
 
             Assert.Equal(new[] { "ID(0x601), Len=8, Data =0x2F, 0x00, 0x62, 0x01, 0x00, 0x00, 0x00, 0x00, " },
                          Answer(form.Close));
