@@ -103,9 +103,9 @@ namespace CAN_2055C_demo.Tests
             Assert.Equal(bits, String.Concat(Enumerable.Range(0, 8).Select(j => row.Cells["DI" + j].Value)));
         }
 
-        Color Lamp(int n)
+        int Lamp(int n)
         {
-            return Color.FromArgb(((Bitmap)Get<PictureBox>("pictureBox1").Image).GetPixel(40 + 60 * n + 10, 15).ToArgb());
+            return ((Bitmap)Get<PictureBox>("pictureBox1").Image).GetPixel(40 + 60 * n + 10, 15).ToArgb();
         }
 
         [Fact]
@@ -151,7 +151,7 @@ namespace CAN_2055C_demo.Tests
 
             Assert.Equal(new[] { "Open CAN Port 0 done!!" }, Click("Btn_OpenCAN"));
             for (int n = 0; n < 8; n++)
-                Assert.Equal(Color.Gray.ToArgb(), Lamp(n).ToArgb());
+                Assert.Equal(Color.Gray.ToArgb(), Lamp(n));
         }
 
         [Fact]
@@ -225,14 +225,14 @@ namespace CAN_2055C_demo.Tests
             Assert.Equal(new[] { "ID(0x601), Len=8, Data =0x2F, 0x00, 0x62, 0x01, 0x01, 0x00, 0x00, 0x00, " }, Click("btn_DO0"));
             Assert.Equal(new[] { "ID(0x601), Len=8, Data =0x2F, 0x00, 0x62, 0x01, 0x05, 0x00, 0x00, 0x00, " }, Click("btn_DO2"));
             Assert.Equal("off", Get<Button>("btn_DO0").Text);
-            Assert.Equal(Color.GreenYellow.ToArgb(), Lamp(0).ToArgb());
-            Assert.Equal(Color.GreenYellow.ToArgb(), Lamp(2).ToArgb());
+            Assert.Equal(Color.GreenYellow.ToArgb(), Lamp(0));
+            Assert.Equal(Color.GreenYellow.ToArgb(), Lamp(2));
             Pump(3000, () => Inputs.Rows.Count > 0);
             AssertInputs(Inputs.Rows[Inputs.Rows.Count - 1], "10100000");
 
             Click("btn_DO0");
             Assert.Equal("on", Get<Button>("btn_DO0").Text);
-            Assert.Equal(Color.Gray.ToArgb(), Lamp(0).ToArgb());
+            Assert.Equal(Color.Gray.ToArgb(), Lamp(0));
             int rows = Inputs.Rows.Count;
             Pump(3000, () => Inputs.Rows.Count > rows);
             AssertInputs(Inputs.Rows[Inputs.Rows.Count - 1], "00100000");
