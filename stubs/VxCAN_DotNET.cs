@@ -104,6 +104,7 @@ namespace VxCAN_DotNET
                 return 1;
             OpenPort = port;
             OpenedAt = Now;
+            // Reports that fell due while the port was closed were never received: drop them.
             Poll();
             RxBuffer.Clear();
             return 0;
