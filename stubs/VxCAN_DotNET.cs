@@ -1,8 +1,9 @@
 // Stand-in for the converter maker's VxCAN_DotNET library and the bench it drives, so the demo
 // builds and runs without the hardware. Only the calls Form1 makes are here. The bench is fixed:
 // the PC has COM1 and COM3; the serial-to-CAN converter sits on COM3 at 115200 bit/s with module
-// ID 8 and one CAN port; on its bus is CANopen node 1 with 8 digital outputs, each wired back to
-// the digital input of the same number. Every call returns 0 on success, non-zero on failure.
+// ID 8 and two CAN ports, one open at a time, both on one bus; on it is CANopen node 1 with 8
+// digital outputs, each wired back to the digital input of the same number. Every call returns 0
+// on success, non-zero on failure.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -17,6 +18,7 @@ namespace VxCAN_DotNET
         const Byte ConverterCOMPort = 3;
         const UInt32 ConverterBaudRate = 115200;
         const UInt32 ConverterModuleID = 8;
+        const int ConverterCANPorts = 2;
         const UInt32 NodeId = 1;
 
         class Frame
@@ -85,22 +87,22 @@ namespace VxCAN_DotNET
         public static UInt32 VxCAN_TotalCANPort(out Byte total, UInt32[] nameIds, UInt32[] moduleIds, UInt32[] comBaudRates,
                                                 String[] names, String[] versions, Byte[] localPortIds)
         {
-            total = (Byte)Found.Count;
-            for (int i = 0; i < Found.Count; i++)
+            total = (Byte)(Found.Count * ConverterCANPorts);
+            for (int i = 0; i < total; i++)
             {
                 nameIds[i] = ConverterModel;
-                moduleIds[i] = Found[i][2];
-                comBaudRates[i] = Found[i][1];
+                moduleIds[i] = Found[i / ConverterCANPorts][2];
+                comBaudRates[i] = Found[i / ConverterCANPorts][1];
                 names[i] = ConverterName;
                 versions[i] = Version;
-                localPortIds[i] = 0;
+                localPortIds[i] = (Byte)(i % ConverterCANPorts);
             }
             return 0;
         }
 
         public static UInt32 VxCAN_OpenCAN(Byte port, UInt32 bitRate)
         {
-            if (port >= Found.Count)
+            if (port >= Found.Count * ConverterCANPorts)
                 return 1;
             OpenPort = port;
             OpenedAt = Now;

@@ -129,7 +129,7 @@ namespace CAN_2055C_demo.Tests
         }
 
         [Fact]
-        public void GetModuleListShowsTheConverterPortOnceEachTime()
+        public void GetModuleListShowsTheConverterPortsOnceEachTime()
         {
             DataGridView modules = Get<DataGridView>("dataGridView1");
             Click("Btn_SearchModule");
@@ -137,7 +137,7 @@ namespace CAN_2055C_demo.Tests
             Click("Btn_GetModuleList");
             Click("Btn_GetModuleList");
 
-            Assert.Single(modules.Rows);
+            Assert.Equal(2, modules.Rows.Count);
             Assert.Equal("0", modules["VxCANPort", 0].Value.ToString());
             Assert.Equal("8", modules["VxCAN_IDList", 0].Value.ToString());
             Assert.Equal("115200", modules["VxCAN_COMPortBaudRate", 0].Value.ToString());
