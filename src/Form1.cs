@@ -186,10 +186,11 @@ namespace CAN_2055C_demo
                                                                  1000000);
             if (CallStatus == 0)
             {
-                MessageBox.Show("Open CAN Port 0 done!!");
+                MessageBox.Show("Open CAN Port " + dataGridView1.CurrentRow.Index + " done!!");
             }
             // The drawing surface is set up here whatever CallStatus was, and drawLed depends on
             // it.
+            if (g != null) g.Dispose();
             g = Graphics.FromImage(img);                             //create a graphic object for the bitmap
             VxCAN_port = (byte)(dataGridView1.CurrentRow.Index);
             // Lamp n sits at x = 40 + 60n, so DO0 is at 40 and DO7 at 460. These match the x each
@@ -202,14 +203,14 @@ namespace CAN_2055C_demo
         }
         private void Btn_CloseCAN_Click(object sender, EventArgs e)
         {
-            VxCAN_DotNET.VxCAN_DotNET.VxCAN_ClearRxBuffer(0);
-            VxCAN_DotNET.VxCAN_DotNET.VxCAN_ClearTxBuffer(0);
-            VxCAN_DotNET.VxCAN_DotNET.VxCAN_CloseCAN(0);
+            VxCAN_DotNET.VxCAN_DotNET.VxCAN_ClearRxBuffer(VxCAN_port);
+            VxCAN_DotNET.VxCAN_DotNET.VxCAN_ClearTxBuffer(VxCAN_port);
+            VxCAN_DotNET.VxCAN_DotNET.VxCAN_CloseCAN(VxCAN_port);
         }
 
         /// <summary>
         /// Sends one of two frames depending on the radio choice. With neither checked it only
-        /// empties dataGridView2.
+        /// stops polling and empties dataGridView2.
         /// </summary>
         private void Btn_SendCANMsg_Click(object sender, EventArgs e)
         {
@@ -228,8 +229,9 @@ namespace CAN_2055C_demo
             UInt32 ID = 0;
             Byte[] data = new Byte[8];
 
-            // timer2_Tick writes cells by column name, so the columns cleared here must be rebuilt
-            // by the rd2 branch before polling runs.
+            // timer2_Tick writes cells by column name, so polling stops while the columns are
+            // cleared here, until the rd2 branch rebuilds them.
+            timer2.Enabled = false;
             dataGridView2.Columns.Clear();
             dataGridView2.Rows.Clear();
 
@@ -323,13 +325,14 @@ namespace CAN_2055C_demo
 
             if (a == true)
             {
-                b = new SolidBrush(Color.GreenYellow);
+                b.Color = Color.GreenYellow;
             }
             else
             {
-                b = new SolidBrush(Color.Gray);
+                b.Color = Color.Gray;
             }
             g.FillEllipse(b, x, y, 20, 20);
+            b.Dispose();
             pictureBox1.Refresh();              //get the image display as a picture box
         }
 
@@ -405,10 +408,10 @@ namespace CAN_2055C_demo
         private void Btn_ResetCAN_Click(object sender, EventArgs e)
         {
             UInt32 CallStatus = 0;
-            CallStatus = VxCAN_DotNET.VxCAN_DotNET.VxCAN_ResetCAN(0);
+            CallStatus = VxCAN_DotNET.VxCAN_DotNET.VxCAN_ResetCAN(VxCAN_port);
             if (CallStatus == 0)
             {
-                MessageBox.Show("Reset CAN Port 0 done!");
+                MessageBox.Show("Reset CAN Port " + VxCAN_port + " done!");
             }
         }
         private void Btn_CANStatus_Click(object sender, EventArgs e)
@@ -416,7 +419,7 @@ namespace CAN_2055C_demo
             UInt32 CallStatus = 0;
             UInt32 ModuleStatus = 0;
             UInt32 CANStatusStatus = 0;
-            CallStatus = VxCAN_DotNET.VxCAN_DotNET.VxCAN_CANStatus(0, out ModuleStatus, out CANStatusStatus);
+            CallStatus = VxCAN_DotNET.VxCAN_DotNET.VxCAN_CANStatus(VxCAN_port, out ModuleStatus, out CANStatusStatus);
             if (CallStatus == 0)
             {
                 MessageBox.Show("Module Status = " + ModuleStatus.ToString());

@@ -81,11 +81,13 @@ namespace CAN_2055C_demo.Tests
             }
         }
 
-        void OpenPort()
+        List<String> OpenPort(int row = 0)
         {
+            DataGridView modules = Get<DataGridView>("dataGridView1");
             Click("Btn_SearchModule");
             Click("Btn_GetModuleList");
-            Click("Btn_OpenCAN");
+            modules.CurrentCell = modules[0, row];
+            return Click("Btn_OpenCAN");
         }
 
         List<String> Send(int node, string radio)
@@ -144,23 +146,20 @@ namespace CAN_2055C_demo.Tests
         }
 
         [Fact]
-        public void OpenCANOpensThePortAndDrawsEightGreyLamps()
+        public void OpenCANOpensTheChosenPortAndDrawsEightGreyLamps()
         {
-            Click("Btn_SearchModule");
-            Click("Btn_GetModuleList");
-
-            Assert.Equal(new[] { "Open CAN Port 0 done!!" }, Click("Btn_OpenCAN"));
+            Assert.Equal(new[] { "Open CAN Port 1 done!!" }, OpenPort(1));
             for (int n = 0; n < 8; n++)
                 Assert.Equal(Color.Gray.ToArgb(), Lamp(n));
         }
 
         [Fact]
-        public void StatusResetAndCloseFollowThePortState()
+        public void StatusResetAndCloseActOnTheOpenedPort()
         {
-            OpenPort();
+            OpenPort(1);
 
             Assert.Equal(new[] { "Module Status = 1", "CAN Chip Status = 12" }, Click("Btn_CANStatus"));
-            Assert.Equal(new[] { "Reset CAN Port 0 done!" }, Click("Btn_ResetCAN"));
+            Assert.Equal(new[] { "Reset CAN Port 1 done!" }, Click("Btn_ResetCAN"));
             Assert.Empty(Click("Btn_CloseCAN"));
             Assert.Equal(new[] { "Module Status = 0", "CAN Chip Status = 0" }, Click("Btn_CANStatus"));
             Assert.Empty(Click("Btn_ResetCAN"));
@@ -173,6 +172,15 @@ namespace CAN_2055C_demo.Tests
 
             Assert.Equal(new[] { "ID(0x000), Len=2, Data =0x01, 0x03, ", "CAN2055C is in operation mode!" },
                          Send(3, "rd1"));
+
+            // Sent again while the reports are logged, it empties the table and ends the logging.
+            Send(1, "rd1");
+            Send(1, "rd2");
+            Pump(3000, () => Inputs.Rows.Count > 0);
+            Assert.NotEmpty(Inputs.Rows);
+            Send(1, "rd1");
+            Pump(1500, () => false);
+            Assert.Empty(Inputs.Columns);
         }
 
         [Fact]
