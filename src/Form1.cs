@@ -11,7 +11,8 @@ namespace CAN_2055C_demo
     {
         /// <summary>
         /// Same 535x41 size as pictureBox1, so the eight lamps fit inside it. They are drawn at x =
-        /// 40 to 460, each 20 px wide.
+        /// 40 to 460, each 20 px wide. pictureBox1 stretches it when the form scales, so the lamps
+        /// stay under the DO buttons.
         /// </summary>
         Bitmap img = new Bitmap(535, 41); //create a bitmap with dimension 535*41
         /// <summary>
