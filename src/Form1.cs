@@ -216,8 +216,6 @@ namespace CAN_2055C_demo
         private void Btn_SendCANMsg_Click(object sender, EventArgs e)
         {
 
-            UInt32 CallStatus = 0;
-
             // SelectedIndex is -1 with nothing chosen, which gives node id 0.
             UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
             Byte A_set_1 = (Byte)(comboBox1.SelectedIndex + 1);  //node id
@@ -435,7 +433,6 @@ namespace CAN_2055C_demo
             UInt32 CallStatus = 0;
 
             UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
-            Byte A_set_1 = (Byte)(comboBox1.SelectedIndex);  //node id
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -480,10 +477,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO0_Click(object sender, EventArgs e)
         {
-            UInt32 CallStatus = 0;
-
             UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
-            Byte A_set_1 = (Byte)(comboBox1.SelectedIndex);  //node id
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -542,10 +536,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO1_Click(object sender, EventArgs e)
         {
-            UInt32 CallStatus = 0;
-
             UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
-            Byte A_set_1 = (Byte)(comboBox1.SelectedIndex);  //node id
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -598,10 +589,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO2_Click(object sender, EventArgs e)
         {
-            UInt32 CallStatus = 0;
-
             UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
-            Byte A_set_1 = (Byte)(comboBox1.SelectedIndex);  //node id
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -653,10 +641,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO3_Click(object sender, EventArgs e)
         {
-            UInt32 CallStatus = 0;
-
             UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
-            Byte A_set_1 = (Byte)(comboBox1.SelectedIndex);  //node id
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -708,10 +693,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO4_Click(object sender, EventArgs e)
         {
-            UInt32 CallStatus = 0;
-
             UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
-            Byte A_set_1 = (Byte)(comboBox1.SelectedIndex);  //node id
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -763,10 +745,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO5_Click(object sender, EventArgs e)
         {
-            UInt32 CallStatus = 0;
-
             UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
-            Byte A_set_1 = (Byte)(comboBox1.SelectedIndex);  //node id
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -818,10 +797,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO6_Click(object sender, EventArgs e)
         {
-            UInt32 CallStatus = 0;
-
             UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
-            Byte A_set_1 = (Byte)(comboBox1.SelectedIndex);  //node id
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -873,10 +849,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO7_Click(object sender, EventArgs e)
         {
-            UInt32 CallStatus = 0;
-
             UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
-            Byte A_set_1 = (Byte)(comboBox1.SelectedIndex);  //node id
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -931,10 +904,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            UInt32 CallStatus = 0;
-
             UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
-            Byte A_set_1 = (Byte)(comboBox1.SelectedIndex);  //node id
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
