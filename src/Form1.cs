@@ -217,8 +217,7 @@ namespace CAN_2055C_demo
         {
 
             // SelectedIndex is -1 with nothing chosen, which gives node id 0.
-            UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
-            Byte A_set_1 = (Byte)(comboBox1.SelectedIndex + 1);  //node id
+            UInt32 NodeID = (UInt32)(comboBox1.SelectedIndex + 1);
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -240,7 +239,7 @@ namespace CAN_2055C_demo
                 // follow it.
                 VxCAN_DotNET.VxCAN_DotNET.VxCAN_ClearRxBuffer(portnum);
                 // Request ID is 0x600 plus the node id, e.g. node 5 gives 0x605.
-                ID = 0x600 + A_set;
+                ID = 0x600 + NodeID;
                 Len = 8;
                 data[0] = 0x2B;// must define data[] when sending massage!!!
                 data[1] = 0x00;
@@ -299,7 +298,7 @@ namespace CAN_2055C_demo
                 ID = 0x000;
                 Len = 2;
                 data[0] = 0x01;// must define data[] when sending massage!!!
-                data[1] = A_set_1;
+                data[1] = (Byte)NodeID;
 
                 VxCAN_DotNET.VxCAN_DotNET.VxCAN_Send(portnum, ID, Mode, RTR, Len, data);
 
@@ -343,7 +342,7 @@ namespace CAN_2055C_demo
         {
             UInt32 CallStatus = 0;
 
-            UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
+            UInt32 NodeID = (UInt32)(comboBox1.SelectedIndex + 1);
 
             Byte Mode = 0;
             Byte RTR = 0;
@@ -372,7 +371,7 @@ namespace CAN_2055C_demo
                         CallStatus = VxCAN_DotNET.VxCAN_DotNET.VxCAN_Receive(VxCAN_port, out ID, out Mode, out RTR, out Len, data, out TimeStamp);
                         // Reports arrive on 0x180 plus the node id, e.g. node 5 gives 0x185.
                         // Frames with any other ID are read and dropped.
-                        if (CallStatus == 0 && ID == (0x180 + A_set))
+                        if (CallStatus == 0 && ID == (0x180 + NodeID))
                         {
                             for (int j = 0; j < 8; j++)
                             {
@@ -432,7 +431,7 @@ namespace CAN_2055C_demo
         {
             UInt32 CallStatus = 0;
 
-            UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
+            UInt32 NodeID = (UInt32)(comboBox1.SelectedIndex + 1);
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -442,7 +441,7 @@ namespace CAN_2055C_demo
             UInt32 TXID = 0;
             Byte[] data = new Byte[8];
 
-            TXID = 0x600 + A_set;
+            TXID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2B;// must define data[] when sending massage!!!
             data[1] = 0x00;
@@ -477,7 +476,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO0_Click(object sender, EventArgs e)
         {
-            UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
+            UInt32 NodeID = (UInt32)(comboBox1.SelectedIndex + 1);
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -510,7 +509,7 @@ namespace CAN_2055C_demo
             // The bit and lamp change before the frame is built because data[4] reads DO_data. For
             // example, DO0 and DO2 on gives data[4] = 0x05.
             Byte DO = (Byte)DO_data;
-            ID = 0x600 + A_set;
+            ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
@@ -536,7 +535,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO1_Click(object sender, EventArgs e)
         {
-            UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
+            UInt32 NodeID = (UInt32)(comboBox1.SelectedIndex + 1);
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -563,7 +562,7 @@ namespace CAN_2055C_demo
 
             Byte DO = (Byte)DO_data;
 
-            ID = 0x600 + A_set;
+            ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
@@ -589,7 +588,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO2_Click(object sender, EventArgs e)
         {
-            UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
+            UInt32 NodeID = (UInt32)(comboBox1.SelectedIndex + 1);
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -616,7 +615,7 @@ namespace CAN_2055C_demo
 
             Byte DO = (Byte)DO_data;
 
-            ID = 0x600 + A_set;
+            ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
@@ -641,7 +640,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO3_Click(object sender, EventArgs e)
         {
-            UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
+            UInt32 NodeID = (UInt32)(comboBox1.SelectedIndex + 1);
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -668,7 +667,7 @@ namespace CAN_2055C_demo
 
             Byte DO = (Byte)DO_data;
 
-            ID = 0x600 + A_set;
+            ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
@@ -693,7 +692,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO4_Click(object sender, EventArgs e)
         {
-            UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
+            UInt32 NodeID = (UInt32)(comboBox1.SelectedIndex + 1);
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -720,7 +719,7 @@ namespace CAN_2055C_demo
 
             Byte DO = (Byte)DO_data;
 
-            ID = 0x600 + A_set;
+            ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
@@ -745,7 +744,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO5_Click(object sender, EventArgs e)
         {
-            UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
+            UInt32 NodeID = (UInt32)(comboBox1.SelectedIndex + 1);
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -772,7 +771,7 @@ namespace CAN_2055C_demo
 
             Byte DO = (Byte)DO_data;
 
-            ID = 0x600 + A_set;
+            ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
@@ -797,7 +796,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO6_Click(object sender, EventArgs e)
         {
-            UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
+            UInt32 NodeID = (UInt32)(comboBox1.SelectedIndex + 1);
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -824,7 +823,7 @@ namespace CAN_2055C_demo
 
             Byte DO = (Byte)DO_data;
 
-            ID = 0x600 + A_set;
+            ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
@@ -849,7 +848,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void btn_DO7_Click(object sender, EventArgs e)
         {
-            UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
+            UInt32 NodeID = (UInt32)(comboBox1.SelectedIndex + 1);
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -876,7 +875,7 @@ namespace CAN_2055C_demo
 
             Byte DO = (Byte)DO_data;
 
-            ID = 0x600 + A_set;
+            ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
@@ -904,7 +903,7 @@ namespace CAN_2055C_demo
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            UInt32 A_set = (UInt32)(comboBox1.SelectedIndex + 1); //node id
+            UInt32 NodeID = (UInt32)(comboBox1.SelectedIndex + 1);
 
             Byte portnum = VxCAN_port;
             Byte Mode = 0;
@@ -916,7 +915,7 @@ namespace CAN_2055C_demo
 
             VxCAN_DotNET.VxCAN_DotNET.VxCAN_ClearRxBuffer(portnum);
 
-            ID = 0x600 + A_set;
+            ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
