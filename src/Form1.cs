@@ -314,23 +314,23 @@ namespace CAN_2055C_demo
         }
 
         /// <summary>
-        /// Paints one 20x20 lamp into img at (x, y), GreenYellow when a is true and Gray otherwise,
+        /// Paints one 20x20 lamp into img at (x, y), GreenYellow when isOn is true and Gray otherwise,
         /// then refreshes pictureBox1. Requires g, which Btn_OpenCAN_Click sets.
         /// </summary>
-        private void drawLed(int x, int y, bool a)
+        private void drawLed(int x, int y, bool isOn)
         {
-            SolidBrush b = new SolidBrush(Color.White);
+            SolidBrush brush = new SolidBrush(Color.White);
 
-            if (a == true)
+            if (isOn == true)
             {
-                b.Color = Color.GreenYellow;
+                brush.Color = Color.GreenYellow;
             }
             else
             {
-                b.Color = Color.Gray;
+                brush.Color = Color.Gray;
             }
-            g.FillEllipse(b, x, y, 20, 20);
-            b.Dispose();
+            g.FillEllipse(brush, x, y, 20, 20);
+            brush.Dispose();
             pictureBox1.Refresh();              //get the image display as a picture box
         }
 
@@ -416,12 +416,12 @@ namespace CAN_2055C_demo
         {
             UInt32 CallStatus = 0;
             UInt32 ModuleStatus = 0;
-            UInt32 CANStatusStatus = 0;
-            CallStatus = VxCAN_DotNET.VxCAN_DotNET.VxCAN_CANStatus(VxCAN_port, out ModuleStatus, out CANStatusStatus);
+            UInt32 CANChipStatus = 0;
+            CallStatus = VxCAN_DotNET.VxCAN_DotNET.VxCAN_CANStatus(VxCAN_port, out ModuleStatus, out CANChipStatus);
             if (CallStatus == 0)
             {
                 MessageBox.Show("Module Status = " + ModuleStatus.ToString());
-                MessageBox.Show("CAN Chip Status = " + CANStatusStatus.ToString());
+                MessageBox.Show("CAN Chip Status = " + CANChipStatus.ToString());
             }
         }
         /// <summary>
