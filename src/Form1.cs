@@ -102,7 +102,7 @@ namespace CAN_2055C_demo
                 while (pBar_SearchModule.Value < pBar_SearchModule.Maximum)
                 {
                     CallStatus = VxCAN_DotNET.VxCAN_DotNET.VxCAN_IsSearchCANModuleOK(ref VxCAN_IsSearchCANModuleOK);
-                    pBar_SearchModule.Value = Convert.ToInt32(VxCAN_IsSearchCANModuleOK);
+                    pBar_SearchModule.Value = VxCAN_IsSearchCANModuleOK;
                 }
                 MessageBox.Show("Search Done!");
             }
@@ -393,10 +393,9 @@ namespace CAN_2055C_demo
                             dataGridView2["DI6", dataGridView2.Rows.Count - 1].Value = DI[6].ToString();
                             dataGridView2["DI7", dataGridView2.Rows.Count - 1].Value = DI[7].ToString();
                             dataGridView2["MsgTimeStamps", dataGridView2.Rows.Count - 1].Value = TimeStamp.ToString();
-                            int n = dataGridView2.Rows.Count - 1;
                             // Moving the current cell to the new row scrolls the grid to the
                             // latest report.
-                            dataGridView2.CurrentCell = dataGridView2[0, n];
+                            dataGridView2.CurrentCell = dataGridView2[0, dataGridView2.Rows.Count - 1];
                         }
                     }
                     break;
@@ -508,14 +507,13 @@ namespace CAN_2055C_demo
 
             // The bit and lamp change before the frame is built because data[4] reads DO_data. For
             // example, DO0 and DO2 on gives data[4] = 0x05.
-            Byte DO = (Byte)DO_data;
             ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
             data[2] = 0x62;
             data[3] = 0x01;
-            data[4] = DO;
+            data[4] = (Byte)DO_data;
             data[5] = 0x00;
             data[6] = 0x00;
             data[7] = 0x00;
@@ -560,15 +558,13 @@ namespace CAN_2055C_demo
                 btn_DO1.Text = "on";
             }
 
-            Byte DO = (Byte)DO_data;
-
             ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
             data[2] = 0x62;
             data[3] = 0x01;
-            data[4] = DO;
+            data[4] = (Byte)DO_data;
             data[5] = 0x00;
             data[6] = 0x00;
             data[7] = 0x00;
@@ -613,15 +609,13 @@ namespace CAN_2055C_demo
                 btn_DO2.Text = "on";
             }
 
-            Byte DO = (Byte)DO_data;
-
             ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
             data[2] = 0x62;
             data[3] = 0x01;
-            data[4] = DO;
+            data[4] = (Byte)DO_data;
             data[5] = 0x00;
             data[6] = 0x00;
             data[7] = 0x00;
@@ -665,15 +659,13 @@ namespace CAN_2055C_demo
                 btn_DO3.Text = "on";
             }
 
-            Byte DO = (Byte)DO_data;
-
             ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
             data[2] = 0x62;
             data[3] = 0x01;
-            data[4] = DO;
+            data[4] = (Byte)DO_data;
             data[5] = 0x00;
             data[6] = 0x00;
             data[7] = 0x00;
@@ -717,15 +709,13 @@ namespace CAN_2055C_demo
                 btn_DO4.Text = "on";
             }
 
-            Byte DO = (Byte)DO_data;
-
             ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
             data[2] = 0x62;
             data[3] = 0x01;
-            data[4] = DO;
+            data[4] = (Byte)DO_data;
             data[5] = 0x00;
             data[6] = 0x00;
             data[7] = 0x00;
@@ -769,15 +759,13 @@ namespace CAN_2055C_demo
                 btn_DO5.Text = "on";
             }
 
-            Byte DO = (Byte)DO_data;
-
             ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
             data[2] = 0x62;
             data[3] = 0x01;
-            data[4] = DO;
+            data[4] = (Byte)DO_data;
             data[5] = 0x00;
             data[6] = 0x00;
             data[7] = 0x00;
@@ -821,15 +809,13 @@ namespace CAN_2055C_demo
                 btn_DO6.Text = "on";
             }
 
-            Byte DO = (Byte)DO_data;
-
             ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
             data[2] = 0x62;
             data[3] = 0x01;
-            data[4] = DO;
+            data[4] = (Byte)DO_data;
             data[5] = 0x00;
             data[6] = 0x00;
             data[7] = 0x00;
@@ -873,15 +859,13 @@ namespace CAN_2055C_demo
                 btn_DO7.Text = "on";
             }
 
-            Byte DO = (Byte)DO_data;
-
             ID = 0x600 + NodeID;
             Len = 8;
             data[0] = 0x2f;
             data[1] = 0x00;
             data[2] = 0x62;
             data[3] = 0x01;
-            data[4] = DO;
+            data[4] = (Byte)DO_data;
             data[5] = 0x00;
             data[6] = 0x00;
             data[7] = 0x00;
