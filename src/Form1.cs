@@ -64,7 +64,7 @@ namespace CAN_2055C_demo
         private void Btn_SearchModule_Click(object sender, EventArgs e)
         {
             UInt32 CallStatus;
-            Byte VxCAN_IsSearchCANModuleOK = 0;
+            Byte VxCAN_SearchProgress = 0;
             pBar_SearchModule.Value = 0;
 
             Byte VxCAN_COMNums = 0;
@@ -101,8 +101,8 @@ namespace CAN_2055C_demo
             {
                 while (pBar_SearchModule.Value < pBar_SearchModule.Maximum)
                 {
-                    CallStatus = VxCAN_DotNET.VxCAN_DotNET.VxCAN_IsSearchCANModuleOK(ref VxCAN_IsSearchCANModuleOK);
-                    pBar_SearchModule.Value = VxCAN_IsSearchCANModuleOK;
+                    CallStatus = VxCAN_DotNET.VxCAN_DotNET.VxCAN_IsSearchCANModuleOK(ref VxCAN_SearchProgress);
+                    pBar_SearchModule.Value = VxCAN_SearchProgress;
                 }
                 MessageBox.Show("Search Done!");
             }
