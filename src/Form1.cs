@@ -157,7 +157,6 @@ namespace CAN_2055C_demo
                     // passes as the port.
                     dataGridView1["VxCANPort", dataGridView1.Rows.Count - 1].Value = i;
                     dataGridView1["VxCAN_NameIDList", dataGridView1.Rows.Count - 1].Value = VxCAN_NameIDList[i];
-                    dataGridView1["VxCAN_NameIDList", dataGridView1.Rows.Count - 1].Value = VxCAN_NameIDList[i];
                     dataGridView1["VxCAN_IDList", dataGridView1.Rows.Count - 1].Value = VxCAN_IDList[i];
                     // An all-ones value (0xFFFFFFFF) is shown as -1 rather than 4294967295.
                     if (VxCAN_COMPortBaudRate[i] == 0xffffffff)
