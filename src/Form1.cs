@@ -313,8 +313,8 @@ namespace CAN_2055C_demo
         }
 
         /// <summary>
-        /// Paints one 20x20 lamp into img at (x, y), GreenYellow when isOn is true and Gray otherwise,
-        /// then refreshes pictureBox1. Requires g, which Btn_OpenCAN_Click sets.
+        /// Paints one 20x20 lamp into img at (x, y), GreenYellow when isOn is true and Gray
+        /// otherwise, then refreshes pictureBox1. Requires g, which Btn_OpenCAN_Click sets.
         /// </summary>
         private void drawLed(int x, int y, bool isOn)
         {
